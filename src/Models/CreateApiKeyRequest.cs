@@ -5,7 +5,7 @@ using CydeNia.Contracts.Validation;
 
 public sealed record CreateApiKeyRequest(
     [Required, StringLength(100, MinimumLength = 1)] string Name,
-    [Required, CollectionCount(min: 1, max: 32)] string[] Scopes,
+    [Required, CollectionCount(32, 1)] string[] Scopes,
     DateTimeOffset? ExpiresAt) : IValidatableObject
 {
     public IEnumerable<ValidationResult> Validate(ValidationContext validationContext)
