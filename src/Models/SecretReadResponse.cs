@@ -11,9 +11,9 @@ public sealed record SecretReadResponse(string Path, int Version, string Value, 
     /// </summary>
     private bool PrintMembers(StringBuilder builder)
     {
-        builder.Append("Path").Append(" = ").Append(Path)
-            .Append(", ").Append("Version").Append(" = ").Append(Version)
-            .Append(", ").Append("Value").Append(" = ***")
+        builder.Append(nameof(Path)).Append(" = ").Append(Path)
+            .Append(", ").Append(nameof(Version)).Append(" = ").Append(Version)
+            .Append(", ").Append(nameof(Value)).Append(" = ***")
             .Append(", MetadataCount = ").Append(Metadata.Count);
         return true;
     }
