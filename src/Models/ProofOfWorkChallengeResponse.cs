@@ -1,5 +1,3 @@
-using System;
-
 namespace CydeNia.Contracts.Models;
 
 /// <summary>
